@@ -22,7 +22,7 @@ namespace MonoDevelop.UnityInterpreter
 		{
 			try
 			{
-				TcpClient client = new TcpClient ();
+				using TcpClient client = new TcpClient ();
 				// Sends to a fixed port on the loopback address, so only an interpreter on this
 				// machine listening on 50001 receives the code.
 				client.Connect (IPAddress.Loopback, 50001);
