@@ -1,4 +1,4 @@
-#:project ../002_MonoDevelopUnityInterpreter
+#:project ../MonoDevelop.UnityInterpreter
 // The add-in's start: it does MonoDevelop's part.
 using MonoDevelop.Ide;
 using MonoDevelop.Ide.Gui;

@@ -1,6 +1,6 @@
 #:package xunit.v3@3.2.1
-#:project ../001_IronPython
-#:project ../002_MonoDevelopUnityInterpreter
+#:project ../IronPython
+#:project ../MonoDevelop.UnityInterpreter
 
 using System.Net;
 using System.Net.Sockets;
